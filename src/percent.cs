@@ -1,0 +1,4 @@
+public class percent
+{
+	public static int percentInt;
+}
