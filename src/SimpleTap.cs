@@ -68,7 +68,7 @@ public class SimpleTap : MonoBehaviour
 				particleGround.SetActive(true);
 			}
 		}
-		if(target.tag == "destroy"){
+		if(target.tag == "destroy" && isDead == false){
 			isDead = true;
 			GetComponentInChildren<Renderer> ().enabled = false;
 			speed = 0;

@@ -6,7 +6,7 @@ public class SimpleTapTests
 {
 	[Theory]
 	[InlineData("tap ground tap leave tap", "x 0.48 jump 10 ")]
-	[InlineData("percent percent destroy 1.5 percent", "x 143.84 jump 0 attempt 1 percent 1 best 2 ")]
+	[InlineData("percent percent destroy destroy 1.5 percent", "x 143.84 jump 0 attempt 1 percent 1 best 2 ")]
 	[InlineData("destroy 1.5 destroy 1.5 destroy 1.5 destroy 1.5 destroy 1.5", "attempt 5 percent 0 best 0 ads 1 paused True")]
 	[InlineData("end 2.9", "ads 0 ")]
 	[InlineData("end 3.1", "ads 1 paused False level Menu")]
